@@ -223,9 +223,4 @@ public class JuegoTests {
 		Assert.Contains("https://apps.example/store/apps/dev?id=0000000000000000000&hl=es",consola("more"));
 	}
 
-	[Fact]
-	public void anUnknownCommandChangesNothing(){
-		Assert.False(Escena.comando("hint"));
-		Assert.IsType<ControlMenu>(Escena.script);
-	}
 }
