@@ -222,5 +222,4 @@ public class JuegoTests {
 	public void moreAppsShowsTheAddress(){
 		Assert.Contains("https://apps.example/store/apps/dev?id=0000000000000000000&hl=es",consola("more"));
 	}
-
 }
