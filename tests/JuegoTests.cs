@@ -23,6 +23,10 @@ public class JuegoTests {
 		return GameObject.Find(nombre).GetComponent<Text>().text;
 	}
 
+	static string foto(){
+		return GameObject.Find("ImageEscudo").GetComponent<Image>().sprite.name;
+	}
+
 	static void clic(params string[] comandos){
 		foreach(string comando in comandos){
 			Assert.True(Escena.comando(comando));
@@ -64,7 +68,7 @@ public class JuegoTests {
 	public void openLevel1ShowsRonaldo(){
 		clic("1");
 		Assert.IsType<ControlGame>(Escena.script);
-		Assert.Equal("spritePlayerRonaldo",GameObject.Find("ImageEscudo").GetComponent<Image>().sprite.name);
+		Assert.Equal("spritePlayerRonaldo",foto());
 		Assert.Equal(" . . . . . . .",texto("TextSolucion"));
 		Assert.Equal("WLXRGAMMIOEDFNKOL",string.Concat(Enumerable.Range(1,17).Select(i => texto("Text"+i))));
 		Assert.Equal("0 %",texto("TextPorcentaje"));
@@ -182,16 +186,16 @@ public class JuegoTests {
 	[Fact]
 	public void nextAndPreviousWrapAndEachPlayerKeepsHisAnswer(){
 		clic("1","next");
-		Assert.Equal("spritePlayerJames",GameObject.Find("ImageEscudo").GetComponent<Image>().sprite.name);
+		Assert.Equal("spritePlayerJames",foto());
 		clic("8","prev","prev");
-		Assert.Equal("spritePlayerDiegoCosta",GameObject.Find("ImageEscudo").GetComponent<Image>().sprite.name);
+		Assert.Equal("spritePlayerDiegoCosta",foto());
 		clic("next","next");
 		Assert.Equal("J . . . .",texto("TextSolucion"));
 		Assert.False(Escena.boton(8).enabled);
 		clic("prev");
 		Assert.Equal("11111111111111111",activos());
 		clic("next","next","next","next","next","next","next","next","next","next");
-		Assert.Equal("spritePlayerRonaldo",GameObject.Find("ImageEscudo").GetComponent<Image>().sprite.name);
+		Assert.Equal("spritePlayerRonaldo",foto());
 	}
 
 	[Fact]
