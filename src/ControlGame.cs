@@ -495,10 +495,10 @@ public class ControlGame : MonoBehaviour {
 			Color newKickOffColor=new Color32(244, 244, 244, 255);
 			// The text color keeps button1's normal RGB, with only alpha changing between 0 and
 			// 255.
-			Color oldAlphaColor=new Color32((byte)button1.colors.normalColor.r,(byte)button1.colors.normalColor.g,
-			                                (byte)button1.colors.normalColor.b, 0);
-			Color oldKickOffAlphaColor=new Color32((byte)button1.colors.normalColor.r,(byte)button1.colors.normalColor.g,
-			                                       (byte)button1.colors.normalColor.b, 255);
+			Color oldAlphaColor=new Color32((byte)(button1.colors.normalColor.r*255),(byte)(button1.colors.normalColor.g*255),
+			                                (byte)(button1.colors.normalColor.b*255), 0);
+			Color oldKickOffAlphaColor=new Color32((byte)(button1.colors.normalColor.r*255),(byte)(button1.colors.normalColor.g*255),
+			                                       (byte)(button1.colors.normalColor.b*255), 255);
 			if (activado == 0) {
 				colorBlock.normalColor=newColor;
 				colorBlock.disabledColor=newColor;

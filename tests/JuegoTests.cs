@@ -71,6 +71,8 @@ public class JuegoTests {
 		Assert.Equal("spritePlayerRonaldo",foto());
 		Assert.Equal(" . . . . . . .",texto("TextSolucion"));
 		Assert.Equal("WLXRGAMMIOEDFNKOL",string.Concat(Enumerable.Range(1,17).Select(i => texto("Text"+i))));
+		// A label keeps its button's normal colour, set to 244 grey by the refresh of button 1.
+		Assert.Equal(244/255f,GameObject.Find("Text2").GetComponent<Text>().color.r);
 		Assert.Equal("0 %",texto("TextPorcentaje"));
 		Assert.Equal("5",texto("TextPistas"));
 		Assert.Equal("",texto("TextResuelto"));
