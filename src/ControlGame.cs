@@ -492,21 +492,21 @@ public class ControlGame : MonoBehaviour {
 			activado=PlayerPrefs.GetInt("opciones"+indexEscudo+"Seccion"+seccion+"BotonActivo"+i,1);
 			ColorBlock colorBlock=button1.colors;
 			Color newColor=new Color32(244, 244, 244, 0);
-			Color newKickOffColor=new Color32(244, 244, 244, 255);
+			Color newOpaqueColor=new Color32(244, 244, 244, 255);
 			// The text color keeps button1's normal RGB, with only alpha changing between 0 and
 			// 255.
 			Color oldAlphaColor=new Color32((byte)(button1.colors.normalColor.r*255),(byte)(button1.colors.normalColor.g*255),
 			                                (byte)(button1.colors.normalColor.b*255), 0);
-			Color oldKickOffAlphaColor=new Color32((byte)(button1.colors.normalColor.r*255),(byte)(button1.colors.normalColor.g*255),
-			                                       (byte)(button1.colors.normalColor.b*255), 255);
+			Color oldOpaqueColor=new Color32((byte)(button1.colors.normalColor.r*255),(byte)(button1.colors.normalColor.g*255),
+			                                 (byte)(button1.colors.normalColor.b*255), 255);
 			if (activado == 0) {
 				colorBlock.normalColor=newColor;
 				colorBlock.disabledColor=newColor;
 				colorBlock.pressedColor=newColor;
 			} else {
-				colorBlock.normalColor=newKickOffColor;
-				colorBlock.disabledColor=newKickOffColor;
-				colorBlock.pressedColor=newKickOffColor;
+				colorBlock.normalColor=newOpaqueColor;
+				colorBlock.disabledColor=newOpaqueColor;
+				colorBlock.pressedColor=newOpaqueColor;
 			}
 
 			switch(i){
@@ -516,7 +516,7 @@ public class ControlGame : MonoBehaviour {
 					button1.colors=colorBlock;
 					button1.enabled=false;
 				} else {
-					text1.color=oldKickOffAlphaColor;
+					text1.color=oldOpaqueColor;
 					button1.colors=colorBlock;
 					button1.enabled=true;
 				}
@@ -527,7 +527,7 @@ public class ControlGame : MonoBehaviour {
 					button2.colors=colorBlock;
 					button2.enabled=false;
 				} else {
-					text2.color=oldKickOffAlphaColor;
+					text2.color=oldOpaqueColor;
 					button2.colors=colorBlock;
 					button2.enabled=true;
 				}
@@ -538,7 +538,7 @@ public class ControlGame : MonoBehaviour {
 					button3.colors=colorBlock;
 					button3.enabled=false;
 				} else {
-					text3.color=oldKickOffAlphaColor;
+					text3.color=oldOpaqueColor;
 					button3.colors=colorBlock;
 					button3.enabled=true;
 				}
@@ -549,7 +549,7 @@ public class ControlGame : MonoBehaviour {
 					button4.colors=colorBlock;
 					button4.enabled=false;
 				} else {
-					text4.color=oldKickOffAlphaColor;
+					text4.color=oldOpaqueColor;
 					button4.colors=colorBlock;
 					button4.enabled=true;
 				}
@@ -560,7 +560,7 @@ public class ControlGame : MonoBehaviour {
 					button5.colors=colorBlock;
 					button5.enabled=false;
 				} else {
-					text5.color=oldKickOffAlphaColor;
+					text5.color=oldOpaqueColor;
 					button5.colors=colorBlock;
 					button5.enabled=true;
 				}
@@ -571,7 +571,7 @@ public class ControlGame : MonoBehaviour {
 					button6.colors=colorBlock;
 					button6.enabled=false;
 				} else {
-					text6.color=oldKickOffAlphaColor;
+					text6.color=oldOpaqueColor;
 					button6.colors=colorBlock;
 					button6.enabled=true;
 				}
@@ -582,7 +582,7 @@ public class ControlGame : MonoBehaviour {
 					button7.colors=colorBlock;
 					button7.enabled=false;
 				} else {
-					text7.color=oldKickOffAlphaColor;
+					text7.color=oldOpaqueColor;
 					button7.colors=colorBlock;
 					button7.enabled=true;
 				}
@@ -593,7 +593,7 @@ public class ControlGame : MonoBehaviour {
 					button8.colors=colorBlock;
 					button8.enabled=false;
 				} else {
-					text8.color=oldKickOffAlphaColor;
+					text8.color=oldOpaqueColor;
 					button8.colors=colorBlock;
 					button8.enabled=true;
 				}
@@ -604,7 +604,7 @@ public class ControlGame : MonoBehaviour {
 					button9.colors=colorBlock;
 					button9.enabled=false;
 				} else {
-					text9.color=oldKickOffAlphaColor;
+					text9.color=oldOpaqueColor;
 					button9.colors=colorBlock;
 					button9.enabled=true;
 				}
@@ -615,7 +615,7 @@ public class ControlGame : MonoBehaviour {
 					button10.colors=colorBlock;
 					button10.enabled=false;
 				} else {
-					text10.color=oldKickOffAlphaColor;
+					text10.color=oldOpaqueColor;
 					button10.colors=colorBlock;
 					button10.enabled=true;
 				}
@@ -626,7 +626,7 @@ public class ControlGame : MonoBehaviour {
 					button11.colors=colorBlock;
 					button11.enabled=false;
 				} else {
-					text11.color=oldKickOffAlphaColor;
+					text11.color=oldOpaqueColor;
 					button11.colors=colorBlock;
 					button11.enabled=true;
 				}
@@ -637,7 +637,7 @@ public class ControlGame : MonoBehaviour {
 					button12.colors=colorBlock;
 					button12.enabled=false;
 				} else {
-					text12.color=oldKickOffAlphaColor;
+					text12.color=oldOpaqueColor;
 					button12.colors=colorBlock;
 					button12.enabled=true;
 				}
@@ -648,7 +648,7 @@ public class ControlGame : MonoBehaviour {
 					button13.colors=colorBlock;
 					button13.enabled=false;
 				} else {
-					text13.color=oldKickOffAlphaColor;
+					text13.color=oldOpaqueColor;
 					button13.colors=colorBlock;
 					button13.enabled=true;
 				}
@@ -659,7 +659,7 @@ public class ControlGame : MonoBehaviour {
 					button14.colors=colorBlock;
 					button14.enabled=false;
 				} else {
-					text14.color=oldKickOffAlphaColor;
+					text14.color=oldOpaqueColor;
 					button14.colors=colorBlock;
 					button14.enabled=true;
 				}
@@ -670,7 +670,7 @@ public class ControlGame : MonoBehaviour {
 					button15.colors=colorBlock;
 					button15.enabled=false;
 				} else {
-					text15.color=oldKickOffAlphaColor;
+					text15.color=oldOpaqueColor;
 					button15.colors=colorBlock;
 					button15.enabled=true;
 				}
@@ -681,7 +681,7 @@ public class ControlGame : MonoBehaviour {
 					button16.colors=colorBlock;
 					button16.enabled=false;
 				} else {
-					text16.color=oldKickOffAlphaColor;
+					text16.color=oldOpaqueColor;
 					button16.colors=colorBlock;
 					button16.enabled=true;
 				}
@@ -692,7 +692,7 @@ public class ControlGame : MonoBehaviour {
 					button17.colors=colorBlock;
 					button17.enabled=false;
 				} else {
-					text17.color=oldKickOffAlphaColor;
+					text17.color=oldOpaqueColor;
 					button17.colors=colorBlock;
 					button17.enabled=true;
 				}
