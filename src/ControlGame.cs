@@ -144,7 +144,6 @@ public class ControlGame : MonoBehaviour {
 		pistas = PlayerPrefs.GetInt ("pistasSeccion" + seccion, 5);
 		int resuelto = PlayerPrefs.GetInt ("resuelto"+indexEscudo+"Seccion"+seccion,0);
 		if (pistas > 0 && resuelto == 0) {
-			int lSolucion = solucion.Length;
 			int lEscrito = textoEscrito.Length;
 			int fila = -1;
 			int indexEscrito = 0;
@@ -177,10 +176,8 @@ public class ControlGame : MonoBehaviour {
 					// found is reset after each kept letter, so each letter disables at most one
 					// button.
 					while((indexOpciones<17) && found==false){
-						char opcion=opciones[indexOpciones];
-						string textOpcion=opcion.ToString();
-						char escrito=textoEscrito[indexEscrito];
-						string textEscrito=escrito.ToString();
+						string textOpcion=opciones[indexOpciones].ToString();
+						string textEscrito=textoEscrito[indexEscrito].ToString();
 						int activado=PlayerPrefs.GetInt("opciones"+indexEscudo+"Seccion"+seccion+"BotonActivo"+indexOpciones,1);
 						if((textOpcion.CompareTo(textEscrito)==0) && activado==1){
 							found=true;
@@ -195,24 +192,20 @@ public class ControlGame : MonoBehaviour {
 				inicializaBotones();
 			}
 			sourceSound.PlayOneShot(clickBasico,1f);
-			string textoBuscar;
 			// Precondition: the puzzle is unsolved, so textoEscrito is shorter than solucion and
 			// this index is in range. If the next solution character is a space, the hint reveals
 			// the space plus the following letter, e.g. "DI" in "DI MARIA" gets " M".
-			char siguiente=solucion[textoEscrito.Length];
-			textoBuscar=siguiente.ToString();
+			string textoBuscar=solucion[textoEscrito.Length].ToString();
 			if(textoBuscar.CompareTo(" ")==0){
-				siguiente=solucion[textoEscrito.Length+1];
-				textoBuscar=" "+siguiente.ToString();
+				textoBuscar=" "+solucion[textoEscrito.Length+1];
 			}
-			textoEscrito+=textoBuscar.ToString();
+			textoEscrito+=textoBuscar;
 			int indexOp=0;
 			bool encontrado=false;
 			// Disable the first active button showing the revealed letter. This compares against
 			// the last character only, so for " M" it looks for "M".
 			while(indexOp<17 && encontrado==false){
-				char opcion=opciones[indexOp];
-				string textOpcion=opcion.ToString();
+				string textOpcion=opciones[indexOp].ToString();
 				string ultimoEscrito=textoEscrito[textoEscrito.Length-1].ToString();
 				int activado=PlayerPrefs.GetInt("opciones"+indexEscudo+"Seccion"+seccion+"BotonActivo"+indexOp,1);
 				if((textOpcion.CompareTo(ultimoEscrito)==0) && activado==1){
@@ -257,9 +250,7 @@ public class ControlGame : MonoBehaviour {
 		string textoMostrar=string.Empty;
 		if(textoEscrito==string.Empty){
 			for(int i=0;i<length;i++){
-				string sol;
-				char soluc=solucion[i];
-				sol=soluc.ToString();
+				string sol=solucion[i].ToString();
 				if(sol.CompareTo(" ")==0){
 				textoMostrar+="  ";
 				}else{
@@ -483,11 +474,8 @@ public class ControlGame : MonoBehaviour {
 		
 		for(int i=0;i<17;i++){
 			
-			Text texto;
-			texto= GameObject.Find("Text"+(i+1)).GetComponent<Text>();
-			char[] opcionesArr = new char[opciones.Length];
-			opcionesArr=opciones.ToCharArray();
-			texto.text=opcionesArr[i].ToString();
+			Text texto=GameObject.Find("Text"+(i+1)).GetComponent<Text>();
+			texto.text=opciones[i].ToString();
 			
 			activado=PlayerPrefs.GetInt("opciones"+indexEscudo+"Seccion"+seccion+"BotonActivo"+i,1);
 			ColorBlock colorBlock=button1.colors;
