@@ -260,9 +260,7 @@ public class ControlGame : MonoBehaviour {
 		}else{
 			textoMostrar=textoEscrito;
 			int indexText=textoEscrito.Length;
-			// The start expression simplifies to indexText, so placeholders begin right after the
-			// typed characters.
-			for(int i=(length-(length-indexText));i<length;i++){
+			for(int i=indexText;i<length;i++){
 				string sol=solucion[i].ToString();
 				if(sol.CompareTo(" ")==0){
 				textoMostrar+="  ";
