@@ -1,4 +1,4 @@
-// The game's jobs (shared/JOBS.md) and the rules they rest on, driven as the example drives the game:
+// What a player does in the game and the rules it rests on, driven as the example drives the game:
 // scenes loaded by Escena.cargar, clicks made by Escena.comando, on a fresh PlayerPrefs store.
 using System;
 using System.IO;
